@@ -17,7 +17,7 @@ namespace NORSATIX.Isor.Common.Utils
         private static readonly string cNormalizeSearchReplacement = @"%";
         private static Regex re = new Regex(cNormalizeSearchPattern);
 
-        public static int PorovnejStringy(string s1, string s2)
+        public static int PorovnejStringy(this string s1, string s2)
         {
             return string.Compare(s1, s2, StringComparison.InvariantCulture);
         }
@@ -140,7 +140,7 @@ namespace NORSATIX.Isor.Common.Utils
 
 
 
-        public static string GetExceptionMessageTreeValues(System.Exception ex)
+        public static string GetExceptionMessageTreeValues(this System.Exception ex)
         {
             return GetExceptionMessageTreeValues(ex, null, null, null, null);
         }

@@ -83,7 +83,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessingWcfLibrary
 
             // Validation runs before queuing so an unknown code never reaches the dispatcher; its
             // description becomes the reply.
-            if (!(result.Result = AsyncOperationCodeManager.ValidOperationCode(operationCode, ref description)))
+            if (!(result.Result = AsyncOperationCodeManager.ValidOperationCode(operationCode, out description)))
             {
                 result.Description = description;
                 return result;

@@ -5,7 +5,6 @@ using System.Text;
 using NORSATIX.Isor.Common.Utils;
 using NORSATIX.Isor.Integration.AsyncProcessingDAL;
 using System.Transactions;
-using NORSATIX.Isor.Integration.AsyncProcessingWcfClientDispatcher.AsyncProcessingWS;
 using NORSATIX.Isor.Integration.Common;
 
 namespace NORSATIX.Isor.Integration.AsyncProcessing

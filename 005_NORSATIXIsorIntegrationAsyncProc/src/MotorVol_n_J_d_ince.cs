@@ -82,7 +82,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
                 {
                     // Without a New state record nothing is added and false is returned. výsledek
                     // then carries the reason from VraťStavOperace.
-                    StateType stavOperace = ctx.VraťStavOperace((long)EnumStateType.New, out výsledek);
+                    StateType stavOperace = ctx.VraťStavOperace((long)Stavy.Stavy_Enum.Zařazen, out výsledek);
                     if (object.ReferenceEquals(stavOperace, null))
                     {
                         return rslt;
@@ -137,7 +137,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
             try
             {
                 var dataIQ = from it in ctx.Table_Operations.Include("StateType")
-                             where (it.OperationCode == označeníOperaceZpracování) && (it.StateType.IdStateType == (long)EnumStateType.New)
+                             where (it.OperationCode == označeníOperaceZpracování) && (it.StateType.IdStateType == (long)Stavy.Stavy_Enum.Zařazen)
                              orderby it.Created
                              select it;
 
@@ -153,6 +153,20 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Kolik operací tohoto motoru ve stavu Zařazen zbývá zpracovat v dané souvislosti (prázdná
+        /// souvislost = všechny souvislosti).
+        /// </summary>
+        internal int KolikZbývá(string označeníSouvislosti)
+        {
+            using (IapEntities ctx = IapEntities.GetContext())
+            {
+                return ctx.Table_Operations.Count(it => it.OperationCode == this.označeníOperaceZpracováníPriv
+                    && it.StateType.IdStateType == (long)Stavy.Stavy_Enum.Zařazen
+                    && (string.IsNullOrEmpty(označeníSouvislosti) || it.ContextKey == označeníSouvislosti));
+            }
         }
 
         /// <summary>
@@ -245,7 +259,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
                             dobaCekáni = dobaSpánku;
 
                             // Nastaveme stav zpracování.
-                            položkaKeZpracování.StateType = ctx.VraťStavOperace((long)EnumStateType.Processing, out err);
+                            položkaKeZpracování.StateType = ctx.VraťStavOperace((long)Stavy.Stavy_Enum.VeZpracování, out err);
                             // A failure to save the Processing state is only logged. The remote
                             // call still goes ahead, so the item is still New in the database
                             // while it is being processed.
@@ -263,7 +277,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
                             WcfClientDispatcherResult res = WcfClientDispatcher.CallClient(položkaKeZpracování.OperationCode, položkaKeZpracování.IdOperation, položkaKeZpracování.DataProcessing);
 
                             // Nastav stav zpracován na základě výsledku zpracování.
-                            položkaKeZpracování.StateType = ctx.VraťStavOperace(res.Result ? (long)EnumStateType.DoneOK : (long)EnumStateType.DoneNOK, out err);
+                            položkaKeZpracování.StateType = ctx.VraťStavOperace(res.Result ? (long)Stavy.Stavy_Enum.Zpracován : (long)Stavy.Stavy_Enum.UkončenChybou, out err);
 
                             this.log.Write(string.Format("{0:dd.MM.yyyy HH:mm:ss}: Rotuj - WcfClientDispatcher.CallClient res.Result={1}, res.Description:{2}", DateTime.Now, res.Result, res.Description), true);
 
@@ -321,7 +335,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
                                                select it;
 
                             položkaKeZpracování = queryInTrans.First();
-                            položkaKeZpracování.StateType = ctx1.VraťStavOperace((long)EnumStateType.LostInterrupt, out err);
+                            položkaKeZpracování.StateType = ctx1.VraťStavOperace((long)Stavy.Stavy_Enum.Přerušen, out err);
 
                             ctx1.SaveChanges();
                         }
