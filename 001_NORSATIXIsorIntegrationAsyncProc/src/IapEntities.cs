@@ -9,6 +9,10 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using NORSATIX.Isor.Common.Utils;
 
+[assembly: EdmSchema]
+[assembly: EdmRelationship("NORSATIX.Isor.Integration.AsyncProcessingDAL", "StateType_Operation", "StateType", RelationshipMultiplicity.One, typeof(NORSATIX.Isor.Integration.AsyncProcessingDAL.StateType), "Operations", RelationshipMultiplicity.Many, typeof(NORSATIX.Isor.Integration.AsyncProcessingDAL.Operation))]
+[assembly: EdmRelationship("NORSATIX.Isor.Integration.AsyncProcessingDAL", "Operation_OperationCourse", "Operation", RelationshipMultiplicity.One, typeof(NORSATIX.Isor.Integration.AsyncProcessingDAL.Operation), "OperationCourses", RelationshipMultiplicity.Many, typeof(NORSATIX.Isor.Integration.AsyncProcessingDAL.OperationCourse))]
+
 namespace NORSATIX.Isor.Integration.AsyncProcessingDAL
 {
     public class IapEntities : ObjectContext
@@ -166,7 +170,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessingDAL
         /// as is unless the caller assigns a real time.
         /// </summary>
         private global::System.DateTime _Lastmodified;
-        private global::System.Boolean _IsActive;
+        private global::System.Boolean _IsActive = true;
         private global::System.DateTime _Created;
 
         /// <summary>
@@ -536,7 +540,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessingDAL
     {
         private global::System.Int64 _IdOperationCourse;
         private global::System.DateTime _Lastmodified;
-        private global::System.Boolean _IsActive;
+        private global::System.Boolean _IsActive = true;
         private global::System.String _Course;
 
         /// <summary>

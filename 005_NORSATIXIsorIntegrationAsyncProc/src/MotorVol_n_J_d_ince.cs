@@ -378,15 +378,16 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
 
 
                     // Join runs while zamykačTestuVlákna is held, so Roztoč blocks for the whole
-                    // wait.
-                    if (!this.pracovníVlákno.Join(čekejXmilisekund))
+                    // wait. The worker clears pracovníVlákno itself when it ends, so it is read once.
+                    Thread vlákno = this.pracovníVlákno;
+                    if (vlákno != null && !vlákno.Join(čekejXmilisekund))
                     {
                         if (ukončiNásilně)
                         {
                             // Interrupt takes effect only when the worker is blocked in a wait,
                             // sleep or join. The method returns true here even if the thread has
                             // not ended, and the fields are cleared later by the worker itself.
-                            this.pracovníVlákno.Interrupt();
+                            vlákno.Interrupt();
 
                             if (!this.synchronizačníObjektKonceVlákna.WaitOne(čekejXmilisekund))
                             {
