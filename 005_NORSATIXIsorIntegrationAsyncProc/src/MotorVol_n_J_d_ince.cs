@@ -257,6 +257,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
 
                             // Zpracovavame tuto vrsu, namlsime doby ospani.
                             dobaCekáni = dobaSpánku;
+                            idZpracovávanéPoložky = položkaKeZpracování.IdOperation;
 
                             // Nastaveme stav zpracování.
                             položkaKeZpracování.StateType = ctx.VraťStavOperace((long)Stavy.Stavy_Enum.VeZpracování, out err);
@@ -313,6 +314,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
                                 this.log.Write(string.Format("{0:dd.MM.yyyy HH:mm:ss}: Rotuj - ctx.SaveChanges add OC, Ex:{1}", DateTime.Now, err), true);
                                 this.log.Write(string.Format("Res: Description:'{0}' / Result:'{1}'", res.Description, res.Result), true);
                             }
+                            idZpracovávanéPoložky = null;
                         }
                     }
                     while (!object.ReferenceEquals(položkaKeZpracování, null));
@@ -321,8 +323,8 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
             }
             catch (ThreadInterruptedException)
             {
-                // idZpracovávanéPoložky is never assigned, so this branch never runs and an
-                // interrupted item is never marked LostInterrupt.
+                // idZpracovávanéPoložky holds the item taken and not yet finally saved; an item
+                // interrupted there is marked LostInterrupt.
                 if (idZpracovávanéPoložky != null)
                 {
                     using (IapEntities ctx1 = IapEntities.GetContext())
