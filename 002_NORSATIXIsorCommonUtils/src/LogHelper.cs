@@ -24,9 +24,11 @@ namespace NORSATIX.Isor.Common.Utils
                 }
             }
 
-            // Removes the last character that AppendLine wrote. With Environment.NewLine being
-            // "\r\n", a "\r" remains, and a list with no non-null items loses the opening "{".
-            sb.Remove(sb.Length - 1, 1);
+            // Removes the line end that the last AppendLine wrote, when any item was written.
+            if (sb.Length > 1)
+            {
+                sb.Remove(sb.Length - Environment.NewLine.Length, Environment.NewLine.Length);
+            }
             sb.Append("}");
 
             return sb.ToString();
@@ -117,7 +119,10 @@ namespace NORSATIX.Isor.Common.Utils
                 }
             }
 
-            sb.Remove(sb.Length - 1, 1);
+            if (sb.Length > 1)
+            {
+                sb.Remove(sb.Length - Environment.NewLine.Length, Environment.NewLine.Length);
+            }
             sb.Append("}");
 
             return sb.ToString();
@@ -247,9 +252,9 @@ namespace NORSATIX.Isor.Common.Utils
         public static string GetTickFormat(long tick)
         {
             TimeSpan ts = new TimeSpan(tick);
-            // Prints only the seconds and milliseconds parts of the span. Whole minutes are
-            // dropped, and the milliseconds are not zero-padded, so 1005 ms shows as "1.5".
-            return string.Format("{0}.{1}", ts.Seconds, ts.Milliseconds);
+            // Prints the whole seconds and the zero-padded milliseconds of the span, so 1005 ms
+            // shows as "1.005".
+            return string.Format("{0}.{1:000}", (long)ts.TotalSeconds, ts.Milliseconds);
         }
     }
 }
