@@ -5,6 +5,7 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using NORSATIX.Isor.Common.Utils.EntityFrameworkExtensions;
 using NORSATIX.Isor.Integration.AsyncProcessingDAL;
 using Xunit;
 
@@ -44,8 +45,9 @@ namespace Tests
         {
             using (var ctx = IapEntities.GetContext())
             {
-                var operation = ctx.Table_Operations.Include("StateType").First(it => it.IdOperation == idOperation);
-                operation.OperationCourses.Load();
+                var operation = ctx.Table_Operations.First(it => it.IdOperation == idOperation);
+                operation.StateTypeReference.LoadExtended();
+                operation.OperationCourses.LoadExtended();
                 return operation;
             }
         }

@@ -43,10 +43,8 @@ namespace SQLiteEF6Provider
             dmlTarget = tree.Target.VariableName;
             string table = Table(tree.Target.Expression);
             var clauses = tree.SetClauses.Cast<DbSetClause>().ToList();
-            string sql = clauses.Count == 0
-                ? string.Format("INSERT INTO {0} DEFAULT VALUES;", table)
-                : string.Format("INSERT INTO {0} ({1}) VALUES ({2});", table,
-                    string.Join(", ", clauses.Select(c => Sql(c.Property))), string.Join(", ", clauses.Select(c => Sql(c.Value))));
+            string sql = string.Format("INSERT INTO {0} ({1}) VALUES ({2});", table,
+                string.Join(", ", clauses.Select(c => Sql(c.Property))), string.Join(", ", clauses.Select(c => Sql(c.Value))));
             // Store-generated values are read back from the row just inserted.
             return tree.Returning == null ? sql
                 : sql + string.Format("\nSELECT {0} FROM {1} WHERE rowid = last_insert_rowid();", Columns(tree.Returning), table);
@@ -56,11 +54,8 @@ namespace SQLiteEF6Provider
         {
             dmlTarget = tree.Target.VariableName;
             string table = Table(tree.Target.Expression);
-            var clauses = tree.SetClauses.Cast<DbSetClause>().Select(c => Sql(c.Property) + " = " + Sql(c.Value)).ToList();
-            string where = Sql(tree.Predicate);
-            string sql = string.Format("UPDATE {0} SET {1} WHERE {2};", table, clauses.Count == 0 ? "rowid = rowid" : string.Join(", ", clauses), where);
-            return tree.Returning == null ? sql
-                : sql + string.Format("\nSELECT {0} FROM {1} WHERE {2};", Columns(tree.Returning), table, where);
+            var clauses = tree.SetClauses.Cast<DbSetClause>().Select(c => Sql(c.Property) + " = " + Sql(c.Value));
+            return string.Format("UPDATE {0} SET {1} WHERE {2};", table, string.Join(", ", clauses), Sql(tree.Predicate));
         }
 
         private static string Table(DbExpression scan)
@@ -105,19 +100,16 @@ namespace SQLiteEF6Provider
                         : "SELECT * FROM (" + Select(limit.Argument) + ") AS " + Quote("Limit");
                     return limited + " LIMIT " + Sql(limit.Limit);
                 case DbExpressionKind.InnerJoin:
-                case DbExpressionKind.LeftOuterJoin:
                     var join = (DbJoinExpression)e;
-                    return string.Format("SELECT {0}, {1} FROM {2} {3} JOIN {4} ON {5}", JoinColumns(join.Left), JoinColumns(join.Right), Source(join.Left),
-                        e.ExpressionKind == DbExpressionKind.InnerJoin ? "INNER" : "LEFT OUTER", Source(join.Right), Sql(join.JoinCondition));
+                    return string.Format("SELECT {0}, {1} FROM {2} INNER JOIN {3} ON {4}", JoinColumns(join.Left), JoinColumns(join.Right), Source(join.Left), Source(join.Right), Sql(join.JoinCondition));
                 case DbExpressionKind.GroupBy:
+                    // Only the aggregates over a whole input, as in Count().
                     var group = (DbGroupByExpression)e;
                     aliases[group.Input.GroupVariableName] = group.Input.VariableName;
                     var names = Properties(ElementType(e)).Select(p => p.Name).ToList();
-                    var items = group.Keys.Select(Sql).Concat(group.Aggregates.Select(Aggregate)).Select((item, i) => item + " AS " + Quote(names[i]));
-                    string grouped = string.Format("SELECT {0} FROM {1} AS {2}", string.Join(", ", items),
-                        group.Input.Expression.ExpressionKind == DbExpressionKind.Scan ? Table(group.Input.Expression) : "(" + Select(group.Input.Expression) + ")",
-                        Quote(group.Input.VariableName));
-                    return group.Keys.Count == 0 ? grouped : grouped + " GROUP BY " + string.Join(", ", group.Keys.Select(Sql));
+                    var aggregates = group.Aggregates.Select((aggregate, i) => string.Format("{0}({1}) AS {2}",
+                        ((DbFunctionAggregate)aggregate).Function.Name.ToUpperInvariant(), Sql(aggregate.Arguments[0]), Quote(names[i])));
+                    return string.Format("SELECT {0} FROM ({1}) AS {2}", string.Join(", ", aggregates), Select(group.Input.Expression), Quote(group.Input.VariableName));
                 case DbExpressionKind.NewInstance:
                     // A collection of rows, as in the single-row table that Any() is asked over.
                     return string.Join(" UNION ALL ", ((DbNewInstanceExpression)e).Arguments.Select(row => "SELECT " + Columns(row)));
@@ -141,14 +133,8 @@ namespace SQLiteEF6Provider
                 case DbExpressionKind.ParameterReference:
                     return "@" + ((DbParameterReferenceExpression)e).ParameterName;
                 case DbExpressionKind.Property:
-                case DbExpressionKind.VariableReference:
-                    return Column(e, null);
+                    return Column(e);
                 case DbExpressionKind.Equals: return Binary(e, "=");
-                case DbExpressionKind.NotEquals: return Binary(e, "<>");
-                case DbExpressionKind.LessThan: return Binary(e, "<");
-                case DbExpressionKind.LessThanOrEquals: return Binary(e, "<=");
-                case DbExpressionKind.GreaterThan: return Binary(e, ">");
-                case DbExpressionKind.GreaterThanOrEquals: return Binary(e, ">=");
                 case DbExpressionKind.And: return Binary(e, "AND");
                 case DbExpressionKind.Or: return Binary(e, "OR");
                 case DbExpressionKind.Not:
@@ -160,10 +146,6 @@ namespace SQLiteEF6Provider
                     return "CASE" + string.Concat(c.When.Select((when, i) => " WHEN " + Sql(when) + " THEN " + Sql(c.Then[i]))) + " ELSE " + Sql(c.Else) + " END";
                 case DbExpressionKind.IsEmpty:
                     return "(NOT EXISTS (" + Select(((DbIsEmptyExpression)e).Argument) + "))";
-                case DbExpressionKind.Element:
-                    return "(" + Select(((DbElementExpression)e).Argument) + ")";
-                case DbExpressionKind.Cast:
-                    return Sql(((DbCastExpression)e).Argument);
                 case DbExpressionKind.Function:
                     var function = (DbFunctionExpression)e;
                     if (function.Function.NamespaceName == "Edm" && function.Function.Name == "Length")
@@ -181,12 +163,6 @@ namespace SQLiteEF6Provider
             return "(" + Sql(binary.Left) + " " + op + " " + Sql(binary.Right) + ")";
         }
 
-        private string Aggregate(DbAggregate aggregate)
-        {
-            string name = ((DbFunctionAggregate)aggregate).Function.Name.ToUpperInvariant();
-            return string.Format("{0}({1}{2})", name == "BIGCOUNT" ? "COUNT" : name, ((DbFunctionAggregate)aggregate).Distinct ? "DISTINCT " : "", Sql(aggregate.Arguments[0]));
-        }
-
         private string OrderBy(IList<DbSortClause> keys)
         {
             return string.Join(", ", keys.Select(k => Sql(k.Expression) + (k.Ascending ? " ASC" : " DESC")));
@@ -200,21 +176,12 @@ namespace SQLiteEF6Provider
 
         private IEnumerable<string> Items(DbExpression e, string path)
         {
-            EdmType type = e.ResultType.EdmType;
-            if (type is PrimitiveType)
+            if (e.ExpressionKind != DbExpressionKind.NewInstance)
             {
                 return new[] { Sql(e) + " AS " + Quote(path ?? "Value") };
             }
-            if (e.ExpressionKind == DbExpressionKind.NewInstance)
-            {
-                var properties = Properties(type);
-                return ((DbNewInstanceExpression)e).Arguments.SelectMany((argument, i) => Items(argument, Join(path, properties[i].Name))).ToList();
-            }
-            if (e.ExpressionKind == DbExpressionKind.Null)
-            {
-                return Leaves(type, path).Select(leaf => "NULL AS " + Quote(leaf)).ToList();
-            }
-            return Leaves(type, null).Select(leaf => Column(e, leaf) + " AS " + Quote(Join(path, leaf))).ToList();
+            var properties = Properties(e.ResultType.EdmType);
+            return ((DbNewInstanceExpression)e).Arguments.SelectMany((argument, i) => Items(argument, Join(path, properties[i].Name))).ToList();
         }
 
         private string JoinColumns(DbExpressionBinding binding)
@@ -223,8 +190,8 @@ namespace SQLiteEF6Provider
                 .Select(leaf => Quote(binding.VariableName) + "." + Quote(leaf) + " AS " + Quote(Join(binding.VariableName, leaf))));
         }
 
-        /// <summary>A column of a variable, reached by a chain of properties (and a leaf below it).</summary>
-        private string Column(DbExpression e, string leaf)
+        /// <summary>A column of a variable, reached by a chain of properties.</summary>
+        private string Column(DbExpression e)
         {
             var names = new List<string>();
             while (e.ExpressionKind == DbExpressionKind.Property)
@@ -233,12 +200,8 @@ namespace SQLiteEF6Provider
                 names.Insert(0, property.Property.Name);
                 e = property.Instance;
             }
-            if (leaf != null)
-            {
-                names.Add(leaf);
-            }
             string variable = ((DbVariableReferenceExpression)e).VariableName;
-            string column = Quote(names.Count == 0 ? "Value" : string.Join(".", names));
+            string column = Quote(string.Join(".", names));
             if (variable == dmlTarget)
             {
                 return column;
@@ -250,7 +213,7 @@ namespace SQLiteEF6Provider
         {
             if (type is PrimitiveType)
             {
-                return new[] { path ?? "Value" };
+                return new[] { path };
             }
             return Properties(type).SelectMany(p => Leaves(p.TypeUsage.EdmType, Join(path, p.Name)));
         }
