@@ -107,7 +107,7 @@ namespace Tests
             Assert.Equal(2, DateTimeHelper.GetMonthCount(new DateTime(2020, 1, 31), new DateTime(2020, 2, 1)));
             Assert.Equal(14, DateTimeHelper.GetMonthCount(new DateTime(2021, 2, 1), new DateTime(2020, 1, 1)));
             Assert.Equal("second", Assert.Throws<ArgumentNullException>(() => DateTimeHelper.GetMonthCount(DateTime.Today, null)).ParamName);
-            Assert.Equal(3, DateTimeHelper.GetYearsCount(new DateTime(2022, 6, 1), new DateTime(2020, 1, 1)));
+            Assert.Equal(2, DateTimeHelper.GetYearsCount(new DateTime(2022, 6, 1), new DateTime(2020, 1, 1)));
             Assert.Equal(0, DateTimeHelper.GetYearsCount(new DateTime(2020, 1, 1), new DateTime(2022, 6, 1)));
             Assert.Null(DateTimeHelper.ToNullableDate("no date"));
             Assert.Equal(new DateTime(2020, 5, 6), DateTimeHelper.ToNullableDate(new DateTime(2020, 5, 6).ToString()));

@@ -31,10 +31,10 @@ namespace NORSATIX.Isor.Common.Utils
 
             var totalCalculatedTime = first.Value - second.Value;
             // Adding the span to DateTime.MinValue (year 1) turns the elapsed time into a calendar
-            // year number, so a span just under one year still reads as 1.
+            // year number; less one, that is the count of whole years, so a span under one year reads as 0.
             var calculatedDate = DateTime.MinValue + totalCalculatedTime;
 
-            return calculatedDate.Year;
+            return calculatedDate.Year - 1;
         }
 
         public static DateTime? ToNullableDate(object input)
