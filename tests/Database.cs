@@ -45,7 +45,8 @@ namespace Tests
         {
             using (var ctx = IapEntities.GetContext())
             {
-                var operation = ctx.Table_Operations.First(it => it.IdOperation == idOperation);
+                // The state comes with the row in one query, as the engine may change it in between.
+                var operation = ctx.Table_Operations.Include("StateType").First(it => it.IdOperation == idOperation);
                 operation.StateTypeReference.LoadExtended();
                 operation.OperationCourses.LoadExtended();
                 return operation;
