@@ -77,14 +77,33 @@ namespace Tests
         [Fact]
         public void StopProcessing_HoldsTheQueue_UntilStartProcessing()
         {
-            Assert.True(AsyncProcessingCalls.StartProcessingCall("ODM_WLTTC", out string result));
+            // The first item is worked off before any stop, so the database is first used without an interrupt.
+            Assert.True(AsyncProcessingCalls.AddRequestCall("ODM_WLTTC", "A", "data", out string result));
+            Database.Wait(() => Database.Load(1).StateType.StateTypeCodeCz == "Zpracován");
+
+            // The test host outlives an exception that leaves a thread (the host program does not), so it is counted.
+            int escaped = 0;
+            UnhandledExceptionEventHandler count = (sender, e) => escaped++;
+            AppDomain.CurrentDomain.UnhandledException += count;
+            for (int round = 0; round < 30; round++)
+            {
+                Assert.True(AsyncProcessingCalls.StopProcessingCall("ODM_WLTTC", out result));
+                Assert.True(AsyncProcessingCalls.StartProcessingCall("ODM_WLTTC", out result));
+                System.Threading.Thread.Sleep(50);
+            }
+
+            AppDomain.CurrentDomain.UnhandledException -= count;
+            Assert.Equal(0, escaped);
+
             Assert.True(AsyncProcessingCalls.StopProcessingCall("ODM_WLTTC", out result));
-            long id = Database.Queue("ODM_WLTTC", "A", "data");
+            long id = Database.Queue("ODM_WLTTC", "B", "data");
             System.Threading.Thread.Sleep(500);
             Assert.Equal("Zařazen", Database.Load(id).StateType.StateTypeCodeCz);
 
             Assert.True(AsyncProcessingCalls.StartProcessingCall("ODM_WLTTC", out result));
             Database.Wait(() => Database.Load(id).StateType.StateTypeCodeCz == "Zpracován");
+            Assert.True(AsyncProcessingCalls.AddRequestCall("ODM_WLTTC", "C", "data", out result));
+            Database.Wait(() => Database.Load(id + 1).StateType.StateTypeCodeCz == "Zpracován");
         }
 
         [Fact]

@@ -62,6 +62,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
         }
 
         private object zamykačTestuVlákna = new object();
+        private object zamykačPřerušení = new object();
         private long? identifikátorPracovníhoVlákna = null;
 
         /// <summary>
@@ -354,9 +355,29 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
             }
 
             // This runs on every exit path so that Roztoč can start a new thread and Zastav can
-            // stop waiting on synchronizačníObjektKonceVlákna.
-            this.identifikátorPracovníhoVlákna = null;
-            this.pracovníVlákno = null;
+            // stop waiting on synchronizačníObjektKonceVlákna. Zastav interrupts only under
+            // zamykačPřerušení while pracovníVlákno is set, so once it is cleared there no interrupt
+            // can follow; one that came after the loop had ended is raised by Sleep(0) and dropped
+            // here, where it would otherwise leave the thread and end the process.
+            bool odhlášeno = false;
+            while (!odhlášeno)
+            {
+                try
+                {
+                    lock (this.zamykačPřerušení)
+                    {
+                        this.identifikátorPracovníhoVlákna = null;
+                        this.pracovníVlákno = null;
+                        odhlášeno = true;
+                    }
+
+                    Thread.Sleep(0);
+                }
+                catch (ThreadInterruptedException)
+                {
+                }
+            }
+
             this.synchronizačníObjektKonceVlákna.Set();
         }
 
@@ -387,9 +408,13 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
                         if (ukončiNásilně)
                         {
                             // Interrupt takes effect only when the worker is blocked in a wait,
-                            // sleep or join. The method returns true here even if the thread has
+                            // sleep or join, and is sent only while the worker has not yet cleared
+                            // pracovníVlákno. The method returns true here even if the thread has
                             // not ended, and the fields are cleared later by the worker itself.
-                            vlákno.Interrupt();
+                            lock (this.zamykačPřerušení)
+                            {
+                                if (this.pracovníVlákno != null) vlákno.Interrupt();
+                            }
 
                             if (!this.synchronizačníObjektKonceVlákna.WaitOne(čekejXmilisekund))
                             {
