@@ -1,7 +1,8 @@
 // Stand-in: stands in for the outside ODM integration and ESS core services, which cannot be had
 // here. It serves on localhost only the members this project calls, with the same actions and data
 // contracts as the clients of NORSATIX.Isor.Common.IsorWcfServices, so those talk to it unchanged,
-// and it prints each call it receives. Addresses come from App.config.
+// and it prints each call it receives. A call with a null or empty value is refused. Addresses come
+// from App.config.
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
@@ -60,6 +61,11 @@ namespace OdmEssStandIn
         private static CallResult Answer(string member, long asyncItemId, string value)
         {
             Console.WriteLine("ODM {0}({1}, '{2}')", member, asyncItemId, value);
+            if (string.IsNullOrEmpty(value))
+            {
+                return new CallResult { Result = false, Description = string.Format("ODM {0}: item {1} has no value", member, asyncItemId) };
+            }
+
             return new CallResult { Result = true, Description = string.Format("ODM {0}: item {1}, value '{2}'", member, asyncItemId, value) };
         }
     }
@@ -69,8 +75,8 @@ namespace OdmEssStandIn
         public bool UploadApplication(string Params, out string Error)
         {
             Console.WriteLine("ESS UploadApplication('{0}')", Params);
-            Error = null;
-            return true;
+            Error = string.IsNullOrEmpty(Params) ? "ESS UploadApplication: no parameters" : null;
+            return Error == null;
         }
 
         public void CallUploadApplicationWin(long LimitUID, long IdLimitVersion, long idUser, string userName)
