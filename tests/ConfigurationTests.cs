@@ -15,7 +15,8 @@ namespace Tests
             {
                 try
                 {
-                    return AsyncConfiguration.Instance.WorkingThreadSleep + " " + string.Join(",", AsyncOperationCodeManager.ValidOperationCodes);
+                    return AsyncConfiguration.Instance.WorkingThreadSleep + " " + string.Join(",", AsyncOperationCodeManager.ValidOperationCodes)
+                        + " " + WcfClientDispatcher.CallClient("TEST_ODM_CALL", 1, "data").Description;
                 }
                 catch (Exception ex)
                 {
@@ -44,7 +45,7 @@ namespace Tests
         [Fact]
         public void AsyncConfiguration_ReadsTheCodesAndTheSleep()
         {
-            Assert.Equal(new[] { "TEST_ODM_CALL", "ODM_WLTTC", "NOT_SUPPORTED" }, AsyncConfiguration.Instance.AsyncOperationCodesConfigured);
+            Assert.Equal(new[] { "TEST_ODM_CALL", "ODM_WLTTC", "ESS_CRM_UA", "NOT_SUPPORTED" }, AsyncConfiguration.Instance.AsyncOperationCodesConfigured);
             Assert.Equal(100u, AsyncConfiguration.Instance.WorkingThreadSleep);
         }
 
@@ -52,7 +53,8 @@ namespace Tests
         public void Configuration_SaysWhichValueIsWrong()
         {
             const string configuration = "AsyncConfiguration cannot load configuration values. Cause:";
-            Assert.Equal("7 ODM_WLTTC,ESS_CRM_UA", Start("ESS_CRM_UA,ODM_WLTTC,ODM_WLTTC", "7"));
+            // The dispatcher refuses a supported code that is not configured.
+            Assert.Equal("7 ODM_WLTTC,ESS_CRM_UA Nenakonfigurovaný kód operace ('TEST_ODM_CALL').", Start("ESS_CRM_UA,ODM_WLTTC,ODM_WLTTC", "7"));
             Assert.Equal(configuration + "Nedefinovaná nebo prázdná hodnota v klíči IAP_AllowedOperationCodes.", Start(null, "10"));
             Assert.Equal(configuration + "Klíč IAP_AllowedOperationCodes neobsahuje žádná relevantní data.", Start(" , ,", "10"));
             Assert.Equal(configuration + "Nedefinovaná nebo prázdná hodnota v klíči IAP_WorkingThreadSleep.", Start("ODM_WLTTC", " "));
@@ -63,21 +65,11 @@ namespace Tests
         [Fact]
         public void OperationCodes_MustBeSupportedAndConfigured()
         {
-            Assert.Equal(new[] { "TEST_ODM_CALL", "ODM_WLTTC" }, AsyncOperationCodeManager.ValidOperationCodes);
+            Assert.Equal(new[] { "TEST_ODM_CALL", "ODM_WLTTC", "ESS_CRM_UA" }, AsyncOperationCodeManager.ValidOperationCodes);
             Assert.True(AsyncOperationCodeManager.ValidOperationCode("TEST_ODM_CALL", out string result));
             Assert.Equal("OK", result);
             Assert.False(AsyncOperationCodeManager.ValidOperationCode("NOT_SUPPORTED", out result));
             Assert.Equal("Nepodporovaný kód operace ('NOT_SUPPORTED').", result);
-            Assert.False(AsyncOperationCodeManager.ValidOperationCode("ESS_CRM_UA", out result));
-            Assert.Equal("Nenakonfigurovaný kód operace ('ESS_CRM_UA').", result);
-        }
-
-        [Fact]
-        public void Dispatcher_RefusesACodeThatIsNotConfigured()
-        {
-            WcfClientDispatcherResult result = WcfClientDispatcher.CallClient("ESS_CRM_UA", 1, "data");
-            Assert.False(result.Result);
-            Assert.Equal("Nenakonfigurovaný kód operace ('ESS_CRM_UA').", result.Description);
         }
     }
 }

@@ -55,6 +55,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AddRequest_EndsWithTheRefusalOfEssOrOdm()
+        {
+            Assert.True(AsyncProcessingCalls.AddRequestCall("ESS_CRM_UA", "E", "", out string result));
+            Assert.True(AsyncProcessingCalls.AddRequestCall("TEST_ODM_CALL", "O", "", out result));
+            Database.Wait(() => Database.Load(1).StateType.StateTypeCodeCz == "UkončenChybou" && Database.Load(2).StateType.StateTypeCodeCz == "UkončenChybou");
+
+            Assert.True(AsyncProcessingCalls.GetStatusCall("ESS_CRM_UA", "E", out result));
+            Assert.StartsWith("ESS_CRM_UA, , UkončenChybou, DoneNOK, ", result);
+            Assert.EndsWith(", ESS UploadApplication: no parameters", result);
+            Assert.True(AsyncProcessingCalls.GetStatusCall("TEST_ODM_CALL", "O", out result));
+            Assert.EndsWith(", ODM Call: item 2 has no value", result);
+        }
+
+        [Fact]
         public void AddRequest_RefusesAnUnknownCode()
         {
             Assert.False(AsyncProcessingCalls.AddRequestCall("NOT_SUPPORTED", "A", "data", out string result));

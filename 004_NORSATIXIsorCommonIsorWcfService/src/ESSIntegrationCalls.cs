@@ -64,13 +64,13 @@ namespace NORSATIX.Isor.Common.IsorWcfServices
                 succCall = cli.UploadApplication(out resCall, parameters);
             }, out ac);
 
-            // A call without exception returns true even when the service reported failure.
-            // succCall only decides whether result receives the service's message.
+            // A call without exception returns the service's answer; when the service reported
+            // failure, result receives the service's message.
             if (retval)
             {
                 if (!succCall)
                     result = resCall;
-                return retval;
+                return succCall;
             }
 
             result = ac;
