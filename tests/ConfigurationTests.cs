@@ -34,7 +34,11 @@ namespace Tests
             AppDomain domain = AppDomain.CreateDomain("settings", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file });
             try
             {
-                return ((Program)domain.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName)).Start();
+                var program = (Program)domain.CreateInstanceAndUnwrap(typeof(Program).Assembly.FullName, typeof(Program).FullName);
+                string answer = program.Start();
+                // Settings that failed to load are not kept: a second reader gets the same answer.
+                Assert.Equal(answer, program.Start());
+                return answer;
             }
             finally
             {

@@ -27,8 +27,9 @@ namespace NORSATIX.Isor.Integration.Common
         public List<string> AsyncOperationCodesConfigured { get; private set; }
         public uint WorkingThreadSleep { get; private set; }
         /// <summary>
-        /// Creates the single instance lazily under a lock. If loading fails, the exception message
-        /// carries the Czech reason from LoadConfig.
+        /// Creates the single instance lazily under a lock and hands it out only once it has loaded.
+        /// If loading fails, the exception message carries the Czech reason from LoadConfig, and
+        /// the next access tries again.
         /// </summary>
         public static AsyncConfiguration Instance
         {
@@ -40,11 +41,12 @@ namespace NORSATIX.Isor.Integration.Common
                     {
                         if (object.ReferenceEquals(cfg, null))
                         {
-                            cfg = new AsyncConfiguration();
-                            if (!cfg.LoadConfig(out string Res))
+                            AsyncConfiguration loaded = new AsyncConfiguration();
+                            if (!loaded.LoadConfig(out string Res))
                             {
                                 throw new Exception(string.Format("AsyncConfiguration cannot load configuration values. Cause:{0}", Res));
                             }
+                            cfg = loaded;
                         }
                     }
                 }                

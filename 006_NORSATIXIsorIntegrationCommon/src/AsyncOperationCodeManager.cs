@@ -40,8 +40,9 @@ namespace NORSATIX.Isor.Integration.Common
 
         #region properties:
         /// <summary>
-        /// First access builds the supported list, then loads the configuration. Loading fails when
-        /// no configured code is supported.
+        /// First access builds the supported list, then loads the configuration; the manager is
+        /// handed out only once loaded. Loading fails when no configured code is supported, and
+        /// the next access tries again.
         /// </summary>
         private static AsyncOperationCodeManager Man
         {
@@ -53,11 +54,12 @@ namespace NORSATIX.Isor.Integration.Common
                     {
                         if (object.ReferenceEquals(man, null))
                         {
-                            man = new AsyncOperationCodeManager();
-                            if (!man.LoadConfig(out string Res))
+                            AsyncOperationCodeManager loaded = new AsyncOperationCodeManager();
+                            if (!loaded.LoadConfig(out string Res))
                             {
                                 throw new Exception(string.Format("AsyncOperationCodeManager cannot load configured operation codes. Cause:{0}", Res));
                             }
+                            man = loaded;
                         }
                     }
                 }
