@@ -1,4 +1,6 @@
 using System;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
 using NORSATIX.Isor.Common.IsorWcfServices;
 using NORSATIX.Isor.Common.IsorWcfServices.AsyncProcessing;
@@ -125,6 +127,34 @@ namespace Tests
         {
             Assert.True(ESSIntegrationCalls.CallUploadApplicationWinCall(1, 2, 3, "user", out string result));
             Assert.Equal("", result);
+        }
+
+        /// <summary>An open channel whose Close times out.</summary>
+        private class ChannelFailingToClose : RealProxy
+        {
+            public bool Aborted;
+
+            public ChannelFailingToClose() : base(typeof(ICommunicationObject)) { }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                if (call.MethodName == "Close")
+                {
+                    return new ReturnMessage(new TimeoutException("close timed out"), call);
+                }
+                Aborted |= call.MethodName == "Abort";
+                return new ReturnMessage(call.MethodName == "get_State" ? (object)CommunicationState.Opened : null, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void Call_AbortsAChannelThatFailsToClose()
+        {
+            var channel = new ChannelFailingToClose();
+            Assert.True(HelperWcfClients.Call((ICommunicationObject)channel.GetTransparentProxy(), () => { }, out string result));
+            Assert.Equal("OK", result);
+            Assert.True(channel.Aborted);
         }
     }
 }

@@ -76,11 +76,22 @@ namespace NORSATIX.Isor.Common.IsorWcfServices
                     cli.State != System.ServiceModel.CommunicationState.Closed &&
                     cli.State != System.ServiceModel.CommunicationState.Closing)
                 {
-                    // A faulted channel cannot be closed cleanly, so it is aborted instead. A
-                    // client still in Created or Opening state is left as it is.
+                    // A faulted channel, or one whose Close fails, cannot be closed cleanly, so it is
+                    // aborted instead. A client still in Created or Opening state is left as it is.
                     if (cli.State == System.ServiceModel.CommunicationState.Opened)
                     {
-                        cli.Close();
+                        try
+                        {
+                            cli.Close();
+                        }
+                        catch (System.ServiceModel.CommunicationException)
+                        {
+                            cli.Abort();
+                        }
+                        catch (System.TimeoutException)
+                        {
+                            cli.Abort();
+                        }
                     }
                     else if (cli.State == System.ServiceModel.CommunicationState.Faulted)
                     {
