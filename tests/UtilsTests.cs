@@ -161,8 +161,8 @@ namespace Tests
             Assert.Equal("{}", LogHelper.ListToString(new List<ILoggable>()));
             Assert.Equal("{}", LogHelper.listToString(new List<ILoggable> { null }));
             Assert.Equal("null", LogHelper.ListToString(null));
-            Assert.Equal("System.Object[]{ab}", LogHelper.ArrayToString(new object[] { "a", "b" }));
-            Assert.Equal("int[] {12}", LogHelper.ArrayToString(new[] { 1, 2 }));
+            Assert.Equal("System.Object[]{a,,b}", LogHelper.ArrayToString(new object[] { "a", null, "b" }));
+            Assert.Equal("int[] {1,2}", LogHelper.ArrayToString(new[] { 1, 2 }));
             Assert.Equal("long[] {1,2}", LogHelper.ArrayToString(new[] { 1L, 2L }));
             Assert.Equal("System.Object[]{a,}", LogHelper.arrayToString(new object[] { "a", null }));
             Assert.Equal("int[] {}", LogHelper.ArrayToDelimitedString(new int[0]));
@@ -214,6 +214,7 @@ namespace Tests
             var rows = new[] { "a", "bb", "ccc", "dddd" }.AsQueryable();
             Assert.Equal(new[] { "bb", "dddd" }, rows.WhereIn(s => s.Length, new[] { 2, 4 }).ToArray());
             Assert.Throws<ArgumentException>(() => rows.WhereIn(s => s.Length, Enumerable.Range(0, 3001)));
+            Assert.Empty(rows.WhereIn(s => s.Length, new int[0]));
         }
 
         [Fact]

@@ -42,13 +42,17 @@ namespace NORSATIX.Isor.Common.Utils
                 return "null";
             }
 
-            // Elements are joined with no separator, so {1,23} and {12,3} print alike. A null
-            // element throws.
+            // Elements are separated by commas; a null element formats as an empty string.
             String result = array.GetType().ToString() + "{";
 
             foreach (object o in array)
             {
-                result += o.ToString();
+                result += o + ",";
+            }
+
+            if (array.Length > 0)
+            {
+                result = result.Remove(result.Length - 1);
             }
 
             result += "}";
@@ -62,12 +66,16 @@ namespace NORSATIX.Isor.Common.Utils
                 return "null";
             }
 
-            // This version also has no separator between elements.
             String result = "int[] {";
 
             foreach (int i in array)
             {
-                result += i.ToString();
+                result += i.ToString() + ",";
+            }
+
+            if (array.Length > 0)
+            {
+                result = result.Remove(result.Length - 1);
             }
 
             result += "}";

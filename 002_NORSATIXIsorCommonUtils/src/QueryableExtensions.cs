@@ -19,11 +19,10 @@ namespace NORSATIX.Isor.Common.Utils
         private static Expression<Func<TEntity, bool>> BuildInExpresion<TEntity, TValue>(Expression<Func<TEntity, TValue>> selector, IEnumerable<TValue> collection)
         {
             ParameterExpression p = selector.Parameters.Single();
-            // A null or empty collection makes this return null, so Where receives a null
-            // predicate.
+            // A null or empty collection matches no row.
             if (ReferenceEquals(collection, null) || !collection.Any())
             {
-                return null;
+                return Expression.Lambda<Func<TEntity, bool>>(Expression.Constant(false), p);
             }
             // The OR tree nests one level for each value, so very long lists overflow the stack
             // when the tree is walked.
