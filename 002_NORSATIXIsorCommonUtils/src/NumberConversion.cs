@@ -23,9 +23,9 @@ namespace NORSATIX.Isor.Common.Utils
 
             // Perform the conversion
             int n = target_base;
-            // Negative numbers skip the loop, and q % n would come out negative, so only
-            // non-negative input produces digits.
-            int q = number;
+            // The digits are those of the magnitude (a long, so int.MinValue has one), and a
+            // negative number gets a leading minus sign.
+            long q = Math.Abs((long)number);
 
             string digits = "";
 
@@ -33,7 +33,7 @@ namespace NORSATIX.Isor.Common.Utils
 
             while (q >= n)
             {
-                r = q % n;
+                r = (int)(q % n);
                 q = q / n;
 
                 if (r < 10)
@@ -55,7 +55,7 @@ namespace NORSATIX.Isor.Common.Utils
                 digits = c.ToString() + digits;
             }
 
-            return digits;
+            return (number < 0 ? "-" : "") + digits;
 
 
         }

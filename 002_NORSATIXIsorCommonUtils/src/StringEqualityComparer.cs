@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace NORSATIX.Isor.Common.Utils
@@ -17,8 +18,8 @@ namespace NORSATIX.Isor.Common.Utils
             {
                 return false;
             }
-            // Culture comparison can treat strings with different characters as equal, which
-            // ordinal hashing does not match.
+            // Culture comparison can treat strings with different characters as equal, so the
+            // hash is the invariant culture's too.
             if (HelperCommon.PorovnejStringy(b1, b2) == 0)
             {
                 return true;
@@ -30,7 +31,7 @@ namespace NORSATIX.Isor.Common.Utils
         public int GetHashCode(string bx)
         {
             // A null key throws here.
-            return bx.GetHashCode();
+            return StringComparer.InvariantCulture.GetHashCode(bx);
         }
     }
 }
