@@ -176,8 +176,10 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
         internal void Roztoč()
         {
             // Starts the thread only if none is recorded. Recording the id under the lock before
-            // Start keeps two concurrent callers from starting two workers.
+            // Start keeps two concurrent callers from starting two workers; zamykačPřerušení, under
+            // which an ending worker clears both fields, keeps that clearing off a new worker's.
             lock (this.zamykačTestuVlákna)
+            lock (this.zamykačPřerušení)
             {
                 if (!this.identifikátorPracovníhoVlákna.HasValue)
                 {
@@ -345,6 +347,7 @@ namespace NORSATIX.Isor.Integration.AsyncProcessing
                         catch (Exception exi)
                         {
                             string ixi = exi.GetExceptionMessageTreeValues();
+                            this.log.Write(string.Format("{0:dd.MM.yyyy HH:mm:ss}: Rotuj - Přerušen, Ex:{1}", DateTime.Now, ixi), true);
                         }
                     }
                 }
